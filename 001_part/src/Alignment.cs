@@ -1,0 +1,13 @@
+using System;
+/// <summary>
+/// Serializable lets Unity save fields of this type in scenes.
+/// </summary>
+[Serializable]
+public enum Alignment
+{
+	None,
+	LeftTop,
+	RightTop,
+	LeftBot,
+	RightBot
+}

@@ -1,0 +1,10 @@
+using System;
+/// <summary>
+/// Serializable lets Unity save fields of this type in scenes.
+/// </summary>
+[Serializable]
+public enum EdgeDetectMode
+{
+	Thin,
+	Thick
+}

@@ -1,0 +1,11 @@
+using System;
+/// <summary>
+/// Serializable lets Unity save fields of this type in scenes.
+/// </summary>
+[Serializable]
+public enum ScaleModeExtended
+{
+	NAN,
+	ScaleToFit,
+	ScaleToFill
+}
