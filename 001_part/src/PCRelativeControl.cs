@@ -93,7 +93,7 @@ public class PCRelativeControl : MonoBehaviour
     public virtual void Update()
     {
         // When health is at or below zero, nothing moves, including gravity.
-        if (!(GameController.playerHealth <= 0))
+        if (!(playerHealth.PlayerDie <= 0))
         {
             var moveDirection = default(Vector3);
             if (Application.platform == RuntimePlatform.WindowsEditor)

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// The dino's trigger. AttackAnim_bool is up while the player is inside it, and PCRelativeControl
+/// holds back the player's run animations meanwhile.
+/// </summary>
+public class DinoTriggerAttack : MonoBehaviour {
+	public static bool AttackAnim_bool;
+
+	void OnTriggerEnter(Collider other) {
+		if (other.tag == "Player")
+			AttackAnim_bool = true;
+	}
+
+	void OnTriggerExit(Collider other) {
+		if (other.tag == "Player")
+			AttackAnim_bool = false;
+	}
+}
