@@ -57,8 +57,9 @@ public class JoystickTouchJS : MonoBehaviour
 
     public virtual void Update()
     {
-        // Only movement is polled here. The right inputs change only through JoystickRotation.
+        // The left half moves and the right half rotates.
         JoystickMovement();
+        JoystickRotation();
     }
 
     public virtual void JoystickMovement()
@@ -232,7 +233,7 @@ public class JoystickTouchJS : MonoBehaviour
     /// </summary>
     public virtual void RunForward()
     {
-        GameObject.Find("SpartanKing").animation.CrossFade(((UnityEngine.Object)runPlayerAimBackAnim).name, 0.5f, PlayMode.StopAll);
+        GameObject.Find("SpartanKing").animation.CrossFade(((UnityEngine.Object)runPlayerAimForwAnim).name, 0.5f, PlayMode.StopAll);
     }
 
     public virtual void RunBackward()
@@ -242,12 +243,12 @@ public class JoystickTouchJS : MonoBehaviour
 
     public virtual void RunRight()
     {
-        GameObject.Find("SpartanKing").animation.CrossFade(((UnityEngine.Object)runPlayerAimBackAnim).name, 0.5f, PlayMode.StopAll);
+        GameObject.Find("SpartanKing").animation.CrossFade(((UnityEngine.Object)runPlayerAimRightAnim).name, 0.5f, PlayMode.StopAll);
     }
 
     public virtual void RunLeft()
     {
-        GameObject.Find("SpartanKing").animation.CrossFade(((UnityEngine.Object)runPlayerAimBackAnim).name, 0.5f, PlayMode.StopAll);
+        GameObject.Find("SpartanKing").animation.CrossFade(((UnityEngine.Object)runPlayerAimLeftAnim).name, 0.5f, PlayMode.StopAll);
     }
 
     public virtual void Idle()

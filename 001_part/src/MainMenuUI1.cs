@@ -289,7 +289,6 @@ public class MainMenuUI1 : MonoBehaviour {
 						isMissionSelection = true;
 						isMainMenu = false;
 						MainCamera.enabled = false;
-						Application.LoadLevel(1);
 						
 						if (PlayerPrefs.GetString("Sound Status")=="True")
 							GetComponent<AudioSource>().PlayOneShot(btn_click , 20);

@@ -304,4 +304,9 @@ public void healthincrease(){
 
 Invoke("aya",0.1f);
 }
+
+// Gives the shared health back its full 100, so the next enemy starts whole.
+public void aya(){
+enemyHealth = 100;
+}
 }
