@@ -27,10 +27,7 @@ namespace UnityEngine
 		/// <summary>A new game: no objects, time at zero, no input, no preferences.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject g in scene.ToArray())
-				Object.DestroyImmediate(g);
-			pending.Clear();
-			pendingLevel = null;
+			Unload();
 			quit = false;
 			Time.time = 0;
 			Time.frameCount = 0;
@@ -43,12 +40,17 @@ namespace UnityEngine
 		/// <summary>Destroys every object and has the host's scene loader build that scene.</summary>
 		public static void Load(int level)
 		{
+			Unload();
+			Application.loadedLevel = level;
+			Application.sceneLoader(level);
+		}
+
+		static void Unload()
+		{
 			foreach (GameObject g in scene.ToArray())
 				Object.DestroyImmediate(g);
 			pending.Clear();
 			pendingLevel = null;
-			Application.loadedLevel = level;
-			Application.sceneLoader(level);
 		}
 
 		/// <summary>One frame: Awake and Start once, Update, OnGUI, due Invokes and coroutines, then Destroys and LoadLevel.</summary>
@@ -80,10 +82,8 @@ namespace UnityEngine
 					continue;
 				if (p.routine != null)
 					Resume((MonoBehaviour)p.target, p.routine);
-				else if (Method(p.target, p.method, 0) == null)
+				else if (!Call(p.target, p.method))
 					Debug.Log("Trying to Invoke method: " + p.target.GetType().Name + "." + p.method + " couldn't be called.");
-				else
-					Call(p.target, p.method);
 			}
 			foreach (Pending p in Due().Where(p => p.method == null && p.routine == null))
 			{
@@ -118,18 +118,21 @@ namespace UnityEngine
 				.FirstOrDefault(m => m.Name == name && m.GetParameters().Length <= arguments);
 		}
 
-		/// <summary>Calls the method by name whatever its visibility, if the object has it; an exception is logged, as the engine does.</summary>
-		internal static void Call(object target, string name, params object[] arguments)
+		/// <summary>Calls the method by name whatever its visibility, if the object has it, and says whether it had; an exception is logged, as the engine does.</summary>
+		internal static bool Call(object target, string name, params object[] arguments)
 		{
 			MethodInfo method = Method(target, name, arguments.Length);
+			if (method == null)
+				return false;
 			try
 			{
-				method?.Invoke(target, arguments.Take(method.GetParameters().Length).ToArray());
+				method.Invoke(target, arguments.Take(method.GetParameters().Length).ToArray());
 			}
 			catch (TargetInvocationException e)
 			{
 				Debug.Log(e.InnerException.GetType().Name + ": " + e.InnerException.Message + " (" + target.GetType().Name + "." + name + ")");
 			}
+			return true;
 		}
 	}
 
