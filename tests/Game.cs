@@ -17,8 +17,6 @@ static class Game
 	public static void Start(string scene, int frames = 1)
 	{
 		Engine.Reset();
-		playerHealth.Playermarna_bool = false;
-		DinoTriggerAttack.AttackAnim_bool = false;
 		log = new StringWriter();
 		Console.SetOut(log);
 		Scenes.Start(scene);

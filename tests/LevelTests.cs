@@ -37,6 +37,7 @@ public class LevelTests
 	{
 		Game.Start("1");
 		playerHealth health = Game.Get<playerHealth>("PlayerHealth");
+		Scenes.Trigger("Dino", "OnTriggerEnter");
 		playerHealth.PlayerDie = 0;
 		Scenes.Frames(1);
 		Assert.False(health.Health1.activeSelf);
@@ -46,6 +47,13 @@ public class LevelTests
 		Game.Click("Replay");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(1000, playerHealth.PlayerDie);
+		Scenes.Frames(30);
+		Assert.True(Game.Get<playerHealth>("PlayerHealth").Health1.activeSelf);
+		Assert.Equal(0, Logged(".*couldn't be called."));
+		Game.Touch(1, TouchPhase.Began, 200, 200);
+		Game.Touch(1, TouchPhase.Moved, 200, 300);
+		Scenes.Frames(10);
+		Assert.True(Game.Playing("SpartanKing", "runPlayerAimForwAnim"));
 
 		playerHealth.PlayerDie = 0;
 		Scenes.Frames(1);

@@ -31,7 +31,7 @@ public class playerHealth : MonoBehaviour
 	
 	void Start ()
 	{    
-	                Playermarna_bool1=false;
+	                Playermarna_bool=false;
 	       PlayerDie = 1000;
 	// ClampForever keeps the last death frame shown after the clip ends.
 	model.animation[deathAnim.name].wrapMode = WrapMode.ClampForever;
