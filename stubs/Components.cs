@@ -259,6 +259,14 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>The stand-in calls OnGUI once a frame, to draw, so its one event is the repaint.</summary>
+	public class Event
+	{
+		public static readonly Event current = new Event();
+		public EventType type { get { return EventType.Repaint; } }
+	}
+
+	public enum EventType { Repaint = 7 }
 	public enum HideFlags { None = 0, DontSave = 52 }
 	public enum KeyCode { None = 0, Return = 13, Escape = 27, Space = 32 }
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }

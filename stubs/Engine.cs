@@ -145,10 +145,21 @@ namespace UnityEngine
 		public static float timeScale = 1;
 	}
 
+	/// <summary>As in the engine, the size may not be read while a component is constructed (its constructor or field initializers): such a read is logged and gives 0.</summary>
 	public static class Screen
 	{
-		public static int width = 1280;
-		public static int height = 720;
+		internal static string constructing;
+
+		public static int width { get { return Size("width", 1280); } }
+		public static int height { get { return Size("height", 720); } }
+
+		static int Size(string name, int size)
+		{
+			if (constructing == null)
+				return size;
+			Debug.Log("Screen." + name + " read while " + constructing + " is constructed: the engine allows it from Awake on.");
+			return 0;
+		}
 	}
 
 	public struct Touch

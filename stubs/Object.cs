@@ -139,7 +139,9 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component, new()
 		{
+			Screen.constructing = typeof(T).Name;
 			T component = new T();
+			Screen.constructing = null;
 			component.gameObject = this;
 			components.Add(component);
 			return component;

@@ -20,6 +20,7 @@ static class Game
 		log = new StringWriter();
 		Console.SetOut(log);
 		Scenes.Start(scene);
+		Assert.DoesNotContain("is constructed", log.ToString());
 		Scenes.Frames(frames);
 	}
 

@@ -16,16 +16,21 @@ public class LevelTests
 	{
 		Game.Start("1");
 		Assert.False(Game.Drew("enemylength1.mainMenuBG"));
-		StaticEnemyAI.enemyHealth = 0;
+		Game.Get<StaticEnemyAI>("Zombie1").enemyHealth = 0;
+		Scenes.Frames(3);
+		Assert.True(GameObject.Find("Zombie2Body"));
+		Assert.False(Game.Drew("enemylength1.mainMenuBG"));
+		Game.Get<StaticEnemyAI>("Zombie2").enemyHealth = 0;
 		Scenes.Frames(3);
 		Assert.True(Game.Drew("enemylength1.mainMenuBG"));
-		Assert.Equal(1, PlayerPrefs.GetInt("level2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("level"));
 		Assert.Equal(1, Logged("Interstitial shown"));
 		Game.Click("Next");
 		Assert.Equal(3, Application.loadedLevel);
 
 		Game.Start("1");
-		StaticEnemyAI.enemyHealth = 0;
+		foreach (StaticEnemyAI zombie in Object.FindObjectsOfType(typeof(StaticEnemyAI)))
+			zombie.enemyHealth = 0;
 		Scenes.Frames(2);
 		Game.Click("Replay");
 		Assert.Equal(1, Application.loadedLevel);
@@ -78,8 +83,9 @@ public class LevelTests
 		Object.Destroy(GameObject.Find("Zombie2"));
 		Transform zombie = GameObject.Find("Zombie1").transform;
 		Vector3 start = zombie.position;
-		Scenes.Frames(10);
+		Scenes.Frames(90);
 		Assert.Equal(start, zombie.position);
+		Assert.Equal(0, Logged("Sound zombieAttack[12]"));
 
 		Player.position = start + new Vector3(0, 0, -8);
 		Scenes.Frames(5);
@@ -87,17 +93,18 @@ public class LevelTests
 		Assert.True(Game.Playing("Zombie1", "runAnim"));
 		Assert.False(Game.Playing("Zombie1", "attackAnim"));
 
-		Scenes.Frames(60);
+		Scenes.Frames(70);
 		Assert.True(Game.Playing("Zombie1", "attackAnim"));
-		Assert.True(playerHealth.PlayerDie < 1000);
+		Assert.InRange(playerHealth.PlayerDie, 995, 999.9f);
 		Assert.True(Logged("Sound zombieAttack[12]") > 0);
 
-		StaticEnemyAI.enemyHealth = 0;
+		StaticEnemyAI ai = zombie.GetComponent<StaticEnemyAI>();
+		ai.enemyHealth = 0;
 		Scenes.Frames(1);
 		Assert.False(GameObject.Find("Zombie1Body"));
 		Scenes.Frames(180);
 		Assert.Equal(1, Game.Count("Ragdoll(Clone)"));
-		Assert.Equal(100, StaticEnemyAI.enemyHealth);
+		Assert.Equal(100, ai.enemyHealth);
 		Scenes.Frames(125);
 		Assert.Equal(0, Game.Count("Ragdoll(Clone)"));
 	}
@@ -111,7 +118,7 @@ public class LevelTests
 		Scenes.Frames(2);
 		foreach (int[] step in new[] { new[] { 80, 2 }, new[] { 60, 2 }, new[] { 40, 3 }, new[] { 20, 4 }, new[] { 100, 1 } })
 		{
-			StaticEnemyAI.enemyHealth = step[0];
+			zombie.enemyHealth = step[0];
 			Scenes.Frames(1);
 			GameObject[] bars = { zombie.Health1, zombie.Health2, zombie.Health3, zombie.Health4 };
 			for (int i = 0; i < 4; i++)

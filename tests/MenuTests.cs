@@ -61,6 +61,13 @@ public class MenuTests
 		Assert.Equal(2, Application.loadedLevel);
 
 		Game.Start("missions");
+		PlayerPrefs.SetInt("LevelSel", 3);
+		Game.Click("Play");
+		Game.Click("NextMission");
+		Game.Click("Start");
+		Assert.Equal(2, Application.loadedLevel);
+
+		Game.Start("missions");
 		Game.Click("Play");
 		Game.Click("MissionBack");
 		Assert.True(Game.Get<Camera>("MainCamera").enabled);
@@ -72,14 +79,14 @@ public class MenuTests
 	public void LevelSelectOpensLevelsAsTheyAreUnlocked()
 	{
 		Game.Start("levels");
-		Assert.Equal(2, GUI.calls.FindAll(c => c.name == "scri.levllock").Count);
+		Assert.Equal(2, GUI.calls.FindAll(c => c.name.Contains("lock")).Count);
 		Game.Click("scri.level1");
 		Assert.Equal(2, Application.loadedLevel);
 
 		Game.Start("levels", 0);
 		PlayerPrefs.SetInt("level", 1);
 		Scenes.Frames(1);
-		Assert.Single(GUI.calls.FindAll(c => c.name == "scri.levllock"));
+		Assert.Single(GUI.calls.FindAll(c => c.name.Contains("lock")));
 		Game.Click("scri.Level2");
 		Assert.Equal(3, Application.loadedLevel);
 	}

@@ -46,8 +46,8 @@ public class MainMenuUI : MonoBehaviour {
 
 
 
-	float SW = Screen.width;
-	float SH = Screen.height;
+	float SW;
+	float SH;
 	public int i;
 	private int scrollVal = 0;
 
@@ -66,7 +66,7 @@ public class MainMenuUI : MonoBehaviour {
 	public GameObject musicOff;
 	public AudioClip btn_click;
 
-	private Rect rectTryMe = new Rect (0, Screen.height - Screen.height * 0.256f, Screen.height * 0.256f, Screen.height * 0.256f);
+	private Rect rectTryMe;
 	private bool istexTryMe = true;
 
 	private Texture texTitle;
@@ -80,6 +80,9 @@ public class MainMenuUI : MonoBehaviour {
 	public virtual void Awake()
 	{
 		allAudioSources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+		SW = Screen.width;
+		SH = Screen.height;
+		rectTryMe = new Rect (0, Screen.height - Screen.height * 0.256f, Screen.height * 0.256f, Screen.height * 0.256f);
 	}
 
 	// Use this for initialization
@@ -332,9 +335,7 @@ public class MainMenuUI : MonoBehaviour {
 				}
 				// Runs every OnGUI call while the main menu is active, including while settings
 				// are open, so the animation keeps counting even when hidden. OnGUI can run
-				// several times per frame, but the frameCount test keeps it to one step per
-				// qualifying frame only if imagecount changes once; repeated calls in the same
-				// frame can advance it more than once.
+				// several times per frame; only the repaint counts, so a qualifying frame steps once.
 				countincrement();
 
 				if(!Set_Bool)
@@ -414,7 +415,7 @@ public class MainMenuUI : MonoBehaviour {
 		// Advances the menu art once every 19 rendered frames, cycling 1→2→3→4→5→1; at 60 fps each
 		// image shows for roughly a third of a second. Speed depends on frame rate, not on elapsed
 		// time.
-		if(Time.frameCount %19 ==0)
+		if(Event.current.type == EventType.Repaint && Time.frameCount %19 ==0)
 		{
 			if(imagecount ==5)
 			{

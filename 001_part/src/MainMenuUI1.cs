@@ -57,8 +57,8 @@ public class MainMenuUI1 : MonoBehaviour {
 	int arrowButtonX; int arrowButtonY; int arrowButtonWidth; int arrowButtonHeight;
 	
 	
-	private float SW = Screen.width;
-	private float SH = Screen.height;
+	private float SW;
+	private float SH;
 	
 	
 	public int i;
@@ -69,6 +69,9 @@ public class MainMenuUI1 : MonoBehaviour {
 	void Awake ()
 	{
 		allAudioSources = FindObjectsOfType (typeof(AudioSource)) as AudioSource[];
+		SW = Screen.width;
+		SH = Screen.height;
+		rectTryMe = new Rect(0 , Screen.height - Screen.height * 0.256f , Screen.height * 0.256f , Screen.height * 0.256f);
 		}
 	
 	public GameObject musicOff;
@@ -161,7 +164,7 @@ public class MainMenuUI1 : MonoBehaviour {
 		
 		}
 	
-	Rect rectTryMe = new Rect(0 , Screen.height - Screen.height * 0.256f , Screen.height * 0.256f , Screen.height * 0.256f);
+	Rect rectTryMe;
 	bool istexTryMe = true;
 	
 	
@@ -412,15 +415,15 @@ public class MainMenuUI1 : MonoBehaviour {
 				
 				int levelSel = PlayerPrefs.GetInt("LevelSel");
 				
-				if(i == 1 && levelSel != 2)
+				if(i == 1 && levelSel < 2)
 				{
 					GUI.Button(new Rect(Screen.width * 0.42f , Screen.height * 0.4f , Screen.width * 0.14f , Screen.height * 0.12f) , string.Empty , mySkin.customStyles[25]);
 				}
-				if(i == 2 && levelSel != 3)
+				if(i == 2 && levelSel < 3)
 				{
 					GUI.Button(new Rect(Screen.width * 0.42f , Screen.height * 0.4f , Screen.width * 0.14f , Screen.height * 0.12f) , string.Empty , mySkin.customStyles[25]);
 				}
-				if(i == 3 && levelSel != 4)
+				if(i == 3 && levelSel < 4)
 				{
 					GUI.Button(new Rect(Screen.width * 0.42f , Screen.height * 0.4f , Screen.width * 0.14f , Screen.height * 0.12f) , string.Empty , mySkin.customStyles[25]);
 				}
@@ -437,7 +440,7 @@ public class MainMenuUI1 : MonoBehaviour {
 						}
 					}
 					
-					else if(i == 1 && levelSel == 2)
+					else if(i == 1 && levelSel >= 2)
 					{
 						if(GUI.Button(new Rect(Screen.width * 0.42f , Screen.height * 0.4f , Screen.width * 0.14f , Screen.height * 0.12f) , string.Empty , mySkin.customStyles[26]))
 						{
@@ -445,7 +448,7 @@ public class MainMenuUI1 : MonoBehaviour {
 							Application.LoadLevel(i+1);
 						}
 					}
-					else if(i == 2 && levelSel == 3)
+					else if(i == 2 && levelSel >= 3)
 					{
 						if(GUI.Button(new Rect(Screen.width * 0.42f , Screen.height * 0.4f , Screen.width * 0.14f , Screen.height * 0.12f) , string.Empty , mySkin.customStyles[26]))
 						{
@@ -453,7 +456,7 @@ public class MainMenuUI1 : MonoBehaviour {
 							Application.LoadLevel(i+1);
 						}
 					}
-					else if(i == 3 && levelSel == 4)
+					else if(i == 3 && levelSel >= 4)
 					{
 						if(GUI.Button(new Rect(Screen.width * 0.42f , Screen.height * 0.4f , Screen.width * 0.14f , Screen.height * 0.12f) , string.Empty , mySkin.customStyles[26]))
 						{
@@ -528,7 +531,7 @@ public class MainMenuUI1 : MonoBehaviour {
 	void countincrement()
 	{
 		
-		if(Time.frameCount % 19 == 0)
+		if(Event.current.type == EventType.Repaint && Time.frameCount % 19 == 0)
 			if(imagecount == 5)
 				imagecount = 1;
 	else

@@ -126,7 +126,7 @@ public class PCRelativeControl : MonoBehaviour
             // unscaled at unit length.
             if (moveJoystickAbs.y > moveJoystickAbs.x)
             {
-                if (moveJoystick.position.y > 0)
+                if (moveJoystick.position.y > 0 || Input.GetAxis("Vertical") > 0)
                 {
                     moveDirection = moveDirection * (forwardSpeed * moveJoystickAbs.y);
                     RunForward();

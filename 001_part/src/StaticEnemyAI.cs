@@ -13,17 +13,17 @@ public Transform EnemyPos;
 public GameObject bloodEffect;
 public GameObject bloodEffect1;
 public int sodaHealth = 9;
-float SW = Screen.width;
-float SH = Screen.height;
+float SW;
+float SH;
 public AnimationClip runAnim;
 public AnimationClip idleAnim;
 public AnimationClip deathAnim;
 public AnimationClip attackAnim;
 public Texture Blood_Texture;
 /// <summary>
-/// Shared by all instances. Each instance's Start sets it back to 100.
+/// This enemy's own health. Start sets it to 100.
 /// </summary>
-static public int enemyHealth;
+public int enemyHealth;
 public AudioClip enemyAudio;
 public AudioClip zombieAttack1;
 public AudioClip zombieAttack2;
@@ -59,6 +59,8 @@ public Animation anim;
 
 
 void Start() {
+SW = Screen.width;
+SH = Screen.height;
 bloodEffect.SetActive(false);
 anim = GetComponent<Animation>();
 enemyHealth = 100;
@@ -190,8 +192,9 @@ GetComponent<Rigidbody>().useGravity = true;
 		isZombieRun= false;
 
 		
-		// Allows only one pending attack sound at a time. ZombieHitPlayer clears the flag.
-		if(isZombieHit == false)
+		// Allows only one pending attack sound at a time, and only within the activation distance.
+		// ZombieHitPlayer clears the flag.
+		if(isZombieHit == false && Vector3.Distance(playerForDist.position,enemyForDist.position) <= enemyActivationDistance)
 			{
 			 isZombieHit = true;
 			 Invoke("ZombieHitPlayer",1.2f);
@@ -272,8 +275,7 @@ public void Attack(){
 			        }
 
 					 GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
-					 // The cast truncates toward zero, so 100 becomes 99 on each call.
-					 playerHealth.PlayerDie = (int)(playerHealth.PlayerDie - 0.05f);
+					 playerHealth.PlayerDie = playerHealth.PlayerDie - 0.05f;
 					 model.GetComponent<Animation>()[attackAnim.name].layer = 1;
 					 model.rotation = Quaternion.Slerp(model.rotation, Quaternion.LookRotation(player.position - model.position), Time.deltaTime*9);
 					 model.eulerAngles = new Vector3(0, model.eulerAngles.y, 0);
@@ -305,7 +307,7 @@ public void healthincrease(){
 Invoke("aya",0.1f);
 }
 
-// Gives the shared health back its full 100, so the next enemy starts whole.
+// Gives this enemy's health back its full 100 after its ragdoll, so no second one follows.
 public void aya(){
 enemyHealth = 100;
 }

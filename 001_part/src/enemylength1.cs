@@ -41,9 +41,7 @@ public class enemylength1 : MonoBehaviour
         if (enemycount <= 0)
         {
             pass = true;
-            // "level2" is written on every pass whatever the scene, and again every frame while no
-            // enemies remain.
-            PlayerPrefs.SetInt("level2", 1);
+            // The scene's unlock flag is written again every frame while no enemies remain.
             if (Application.loadedLevel == 2)
                 PlayerPrefs.SetInt("level2", 1);
             if (Application.loadedLevel == 3)

@@ -31,7 +31,6 @@ public class enemylength2 : MonoBehaviour {
 		if(enemycount<=0)
 		{
 			pass=true;
-			PlayerPrefs.SetInt("level2",1);
 			if(Application.loadedLevel==1)
 			{
 			

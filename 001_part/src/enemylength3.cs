@@ -30,7 +30,6 @@ public class enemylength3 : MonoBehaviour {
 		if(enemycount<=0)
 		{
 			pass=true;
-			PlayerPrefs.SetInt("level2",1);
 			if(Application.loadedLevel==1)
 			{
 

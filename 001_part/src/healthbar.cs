@@ -19,7 +19,7 @@ public class healthbar : MonoBehaviour {
 	/// Screen size is read once here; later resolution changes are not picked up by the SW and SH
 	/// sizes.
 	/// </summary>
-	public healthbar()
+	void Awake()
 	{
 		SW=Screen.width;  SH=Screen.height;
 	}

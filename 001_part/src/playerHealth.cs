@@ -9,7 +9,7 @@ public class playerHealth : MonoBehaviour
 	/// <summary>
 	/// Static, so it is shared by every instance and reset to 1000 whenever any instance starts.
 	/// </summary>
-	public static int PlayerDie;
+	public static float PlayerDie;
 	public GUISkin guiSkin;
 	public GameObject Health1;
 	public GameObject Health2;

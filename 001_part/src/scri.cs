@@ -60,7 +60,7 @@ public class scri : MonoBehaviour {
 		}
 		else
 		{
-			GUI. DrawTexture(new Rect(Screen.width*0.4f,Screen.height*0.5f,Screen.width*0.2f,Screen.height*0.2f),levllock);
+			GUI. DrawTexture(new Rect(Screen.width*0.4f,Screen.height*0.5f,Screen.width*0.2f,Screen.height*0.2f),levellock3);
 		}
 	}
 	
